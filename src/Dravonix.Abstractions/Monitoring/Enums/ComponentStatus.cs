@@ -1,0 +1,14 @@
+namespace Dravonix.Common.Monitoring.Enums;
+
+public enum ComponentStatus
+{
+	Operational = 1,
+
+	DegradedPerformance = 2,
+
+	PartialOutage = 3,
+
+	MajorOutage = 4,
+
+	UnderMaintenance = 5
+}

@@ -1,0 +1,10 @@
+namespace Dravonix.Common.Monitoring.Enums;
+
+public enum StatusPageVisibility
+{
+	Public = 1,
+
+	Private = 2,
+
+	Protected = 3
+}

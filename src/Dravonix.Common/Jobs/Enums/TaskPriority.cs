@@ -1,0 +1,9 @@
+namespace Dravonix.Common.Jobs.Enums;
+
+public enum TaskPriority
+{
+	Low,
+	Normal,
+	High,
+	Critical
+}

@@ -1,0 +1,10 @@
+using OElite;
+
+namespace Dravonix.Common.Monitoring;
+
+/// <summary>
+/// Collection of NotificationSubscription entities
+/// </summary>
+public class NotificationSubscriptionCollection : BaseEntityCollection<NotificationSubscription>
+{
+}

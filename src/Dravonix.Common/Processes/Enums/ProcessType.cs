@@ -1,0 +1,8 @@
+namespace Dravonix.Common.Processes.Enums;
+
+public enum ProcessType
+{
+	OsProcess,
+	InternalTask,
+	BackgroundService
+}

@@ -1,0 +1,9 @@
+namespace Dravonix.Common.Telemetry.Enum;
+
+public enum RiskLevel
+{
+	Low      = 1,
+	Medium   = 2,
+	High     = 3,
+	Critical = 4,
+}

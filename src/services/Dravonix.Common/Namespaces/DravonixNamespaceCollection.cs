@@ -1,0 +1,9 @@
+using OElite;
+
+namespace Dravonix.Common.Namespaces;
+/// <summary>
+/// Collection of DravonixNamespace objects with specialized Dravonix operations
+/// </summary>
+public class DravonixNamespaceCollection : BaseEntityCollection<DravonixNamespace>
+{
+}
