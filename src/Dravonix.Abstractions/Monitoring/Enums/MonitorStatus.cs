@@ -12,5 +12,7 @@ public enum MonitorStatus
 
 	Maintenance = 4,
 
-	Paused = 5
+	Paused = 5,
+
+	Inactive = 6
 }

@@ -1,0 +1,8 @@
+namespace Dravonix.Common.Namespaces;
+
+/// <summary>
+/// Queue configuration of a namespace
+/// </summary>
+public class NamespaceQueueConfig
+{
+}

@@ -1,0 +1,9 @@
+namespace Dravonix.Common.Telemetry
+{
+    /// <summary>
+    /// Access control configuration
+    /// </summary>
+    public class AccessControlConfig
+    {
+    }
+}

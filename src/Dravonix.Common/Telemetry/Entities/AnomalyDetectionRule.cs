@@ -1,0 +1,9 @@
+namespace Dravonix.Common.Telemetry
+{
+    /// <summary>
+    /// Anomaly detection rule
+    /// </summary>
+    public class AnomalyDetectionRule
+    {
+    }
+}

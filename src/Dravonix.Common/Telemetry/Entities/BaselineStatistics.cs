@@ -1,0 +1,9 @@
+namespace Dravonix.Common.Telemetry
+{
+    /// <summary>
+    /// Statistics of a performance baseline
+    /// </summary>
+    public class BaselineStatistics
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dravonix.Common.Telemetry
+{
+    /// <summary>
+    /// Custom dashboard configuration
+    /// </summary>
+    public class CustomDashboard
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dravonix.Common.Telemetry
+{
+    /// <summary>
+    /// Escalation event of an anomaly alert
+    /// </summary>
+    public class EscalationEvent
+    {
+    }
+}

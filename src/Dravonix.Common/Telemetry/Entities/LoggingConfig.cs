@@ -1,0 +1,9 @@
+namespace Dravonix.Common.Telemetry
+{
+    /// <summary>
+    /// Logging configuration
+    /// </summary>
+    public class LoggingConfig
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dravonix.Common.Telemetry
+{
+    /// <summary>
+    /// Data point of a time series
+    /// </summary>
+    public class TimeSeriesDataPoint
+    {
+    }
+}

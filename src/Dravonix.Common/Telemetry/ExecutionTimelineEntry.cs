@@ -1,0 +1,9 @@
+namespace Dravonix.Common.Telemetry
+{
+    /// <summary>
+    /// Entry of a workflow execution timeline
+    /// </summary>
+    public class ExecutionTimelineEntry
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dravonix.Common.Telemetry
+{
+    /// <summary>
+    /// Trace sampling rule
+    /// </summary>
+    public class SamplingRule
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dravonix.Common.Telemetry
+{
+    /// <summary>
+    /// Error information within an execution trace
+    /// </summary>
+    public class WorkflowErrorInfo
+    {
+    }
+}

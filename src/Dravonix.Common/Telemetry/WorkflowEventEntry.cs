@@ -1,0 +1,9 @@
+namespace Dravonix.Common.Telemetry
+{
+    /// <summary>
+    /// Event entry within an execution trace
+    /// </summary>
+    public class WorkflowEventEntry
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dravonix.Common.Telemetry
+{
+    /// <summary>
+    /// Workflow information within an execution trace
+    /// </summary>
+    public class WorkflowInfo
+    {
+    }
+}

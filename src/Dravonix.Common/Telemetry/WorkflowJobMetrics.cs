@@ -1,0 +1,9 @@
+namespace Dravonix.Common.Telemetry
+{
+    /// <summary>
+    /// Metrics of a job within a workflow
+    /// </summary>
+    public class WorkflowJobMetrics
+    {
+    }
+}

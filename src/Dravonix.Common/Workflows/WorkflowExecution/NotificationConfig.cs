@@ -1,0 +1,8 @@
+namespace Dravonix.Common.Workflows.WorkflowExecution;
+
+/// <summary>
+/// Error notification configuration
+/// </summary>
+public class NotificationConfig
+{
+}

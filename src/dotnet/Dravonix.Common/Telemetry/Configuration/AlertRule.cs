@@ -1,0 +1,9 @@
+namespace Dravonix.Common.Telemetry
+{
+    /// <summary>
+    /// Alerting rule
+    /// </summary>
+    public class AlertRule
+    {
+    }
+}

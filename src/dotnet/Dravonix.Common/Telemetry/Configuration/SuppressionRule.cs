@@ -1,0 +1,9 @@
+namespace Dravonix.Common.Telemetry
+{
+    /// <summary>
+    /// Alert suppression rule
+    /// </summary>
+    public class SuppressionRule
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dravonix.Common.Telemetry
+{
+    /// <summary>
+    /// Email integration settings
+    /// </summary>
+    public class EmailSettings
+    {
+    }
+}

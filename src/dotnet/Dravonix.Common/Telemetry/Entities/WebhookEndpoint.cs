@@ -1,0 +1,9 @@
+namespace Dravonix.Common.Telemetry
+{
+    /// <summary>
+    /// Webhook integration endpoint
+    /// </summary>
+    public class WebhookEndpoint
+    {
+    }
+}

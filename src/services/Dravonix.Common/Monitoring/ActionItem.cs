@@ -1,0 +1,8 @@
+namespace Dravonix.Common.Monitoring;
+
+/// <summary>
+/// Follow-up action item of an incident
+/// </summary>
+public class ActionItem
+{
+}

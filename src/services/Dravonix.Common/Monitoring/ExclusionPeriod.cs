@@ -1,0 +1,8 @@
+namespace Dravonix.Common.Monitoring;
+
+/// <summary>
+/// Period excluded from business hours
+/// </summary>
+public class ExclusionPeriod
+{
+}

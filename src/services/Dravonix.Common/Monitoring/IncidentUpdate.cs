@@ -1,0 +1,8 @@
+namespace Dravonix.Common.Monitoring;
+
+/// <summary>
+/// Update posted on an incident
+/// </summary>
+public class IncidentUpdate
+{
+}

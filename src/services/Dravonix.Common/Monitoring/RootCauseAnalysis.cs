@@ -1,0 +1,8 @@
+namespace Dravonix.Common.Monitoring;
+
+/// <summary>
+/// Root cause analysis of an incident
+/// </summary>
+public class RootCauseAnalysis
+{
+}
