@@ -118,6 +118,7 @@ public class WorkflowExecutionEngine
         // Set initial state
         context.Workflow.Status = WorkflowStatus.Running;
         context.Workflow.StartedOnUtc = DateTime.UtcNow;
+        var previousState = context.Workflow.CurrentState;
         context.Workflow.CurrentState = context.Definition.InitialState;
         
         // Execute initial state entry actions
@@ -127,6 +128,13 @@ public class WorkflowExecutionEngine
         }
         
         // Record state transition
+        context.Workflow.StateHistory.Add(new WorkflowStateTransition
+        {
+            FromState = previousState,
+            ToState = context.Workflow.CurrentState,
+            TriggeredBy = "automatic",
+            TimestampUtc = DateTime.UtcNow
+        });
         context.Actions.Add(new WorkflowAction
         {
             Type = WorkflowActionType.UpdateWorkflowState,
