@@ -9,18 +9,24 @@ public class WorkflowParserTests
     [Fact]
     public void OrderProcessingExample_ParsesIntoEventsTriggersAndTransitions()
     {
-        var definition = new WorkflowDefinitionParser().Parse(WorkflowDefinitionParser.GetOrderProcessingExample());
+        var parser = new WorkflowDefinitionParser();
+        var definition = parser.Parse(WorkflowDefinitionParser.GetOrderProcessingExample());
+        var second = parser.Parse("On refund, notify finance");
 
         Assert.Equal("When order is created, create payment and create invoice and send order confirmation", definition.Description);
         Assert.Equal(["payment_success", "payment_failure"], definition.Events.Keys);
         Assert.Equal(
             [("payment_success", "send_payment_confirmation_email"), ("payment_failure", "send_payment_failure_email"), ("state_changed", "send_payment_link_email")],
             definition.Triggers.Select(t => (t.Event, t.JobId)));
-        Assert.Equal("payment == 'failed'", definition.Triggers[2].Condition?.Expression);
+        Assert.Equal("@payment == 'failed'", definition.Triggers[2].Condition?.Expression);
+        var paymentFailed = new WorkflowExecutionContext { Variables = new() { ["payment"] = "failed" } };
+        Assert.True(new WorkflowConditionEvaluator().Evaluate(definition.Triggers[2].Condition!, paymentFailed, null!));
         Assert.Equal(
             [("validation", "payment", "validation_completed"), ("payment_success", "fulfillment", "payment_success_completed")],
             definition.Transitions.Select(t => (t.FromState, t.ToState, t.Event)));
         Assert.Equal(["generate_invoice_PDF"], definition.States["created"].OnEnter);
+        Assert.Equal(3, definition.Triggers.Count);
+        Assert.Equal(("notify_finance", 0, 0), (Assert.Single(second.Triggers).JobId, second.States.Count, second.Transitions.Count));
     }
 
     [Fact]

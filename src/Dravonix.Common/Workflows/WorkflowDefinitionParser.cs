@@ -16,6 +16,12 @@ public class WorkflowDefinitionParser
 
     public WorkflowDefinition Parse(string humanLanguageDescription)
     {
+        _states.Clear();
+        _transitions.Clear();
+        _events.Clear();
+        _jobs.Clear();
+        _triggers.Clear();
+
         var lines = humanLanguageDescription.Split('\n', StringSplitOptions.RemoveEmptyEntries)
             .Select(line => line.Trim())
             .Where(line => !string.IsNullOrEmpty(line) && !line.StartsWith("#"))
@@ -29,11 +35,11 @@ public class WorkflowDefinitionParser
         return new WorkflowDefinition
         {
             Description = ExtractDescription(humanLanguageDescription),
-            States = _states,
-            Transitions = _transitions,
-            Events = _events,
-            Jobs = _jobs,
-            Triggers = _triggers
+            States = new(_states),
+            Transitions = new(_transitions),
+            Events = new(_events),
+            Jobs = new(_jobs),
+            Triggers = new(_triggers)
         };
     }
 
@@ -186,8 +192,9 @@ public class WorkflowDefinitionParser
                 Condition = new WorkflowCondition
                 {
                     Type = WorkflowConditionType.Expression,
-                    Expression = condition.Replace("fails", "== 'failed'")
-                        .Replace("succeeds", "== 'success'")
+                    Expression = "@" + condition.Replace("fails", "== 'failed'")
+                        .Replace("succeeds", "== 'success'"),
+                    RequiredContext = { condition.Replace(" fails", "").Replace(" succeeds", "") }
                 },
                 JobId = ParseJobFromActions(actions)
             };
