@@ -29,6 +29,14 @@ public class WorkflowEngineTests
         Assert.Equal([("initial", "start", "automatic"), ("start", "done", "state_timeout")],
             workflow.StateHistory.Select(h => (h.FromState, h.ToState, h.TriggeredBy)));
         Assert.Equal(1, result.EventsProcessed);
+
+        var withTriggers = new DravonixWorkflow { Definition = TimeoutDefinition[..^1] + ""","Jobs":{"audit":{"JobType":"audit"}},"Triggers":[{"Event":"state_timeout","JobId":"audit"},{"Event":"never","JobId":"audit"}]}""" };
+        var triggered = await new WorkflowExecutionEngine().ExecuteWorkflowAsync(withTriggers, cts.Token);
+        Assert.Single(triggered.Actions, a => a.ActionName == "audit");
+
+        var eventless = new DravonixWorkflow { Definition = """{"InitialState":"start","FinalStates":["done"],"States":{"start":{}},"Transitions":[{"FromState":"start","ToState":"done"}]}""" };
+        var automatic = await new WorkflowExecutionEngine().ExecuteWorkflowAsync(eventless, cts.Token);
+        Assert.Equal((true, WorkflowStatus.Completed), (automatic.Success, eventless.Status));
     }
 
     [Fact]
@@ -61,6 +69,15 @@ public class WorkflowEngineTests
 
         Assert.Equal((WorkflowStatus.Failed, "waiting"), (workflow.Status, workflow.CurrentState));
         Assert.Equal(WorkflowActionType.FailWorkflow, result.Actions.Last().Type);
+
+        var stopped = new DravonixWorkflow { Definition = workflow.Definition };
+        var stoppedResult = await new WorkflowExecutionEngine().ExecuteWorkflowAsync(stopped, new CancellationToken(true));
+        Assert.Equal((false, WorkflowStatus.Failed), (stoppedResult.Success, stopped.Status));
+        Assert.Equal(WorkflowActionType.FailWorkflow, stoppedResult.Actions.Last().Type);
+
+        var timedOut = new DravonixWorkflow { Definition = """{"InitialState":"waiting","States":{"waiting":{"TimeoutSeconds":0}},"Jobs":{"audit":{"JobType":"audit"}},"Triggers":[{"Event":"state_timeout","JobId":"audit"}]}""" };
+        var timedOutResult = await new WorkflowExecutionEngine().ExecuteWorkflowAsync(timedOut, new CancellationTokenSource(TimeSpan.FromMilliseconds(500)).Token);
+        Assert.Single(timedOutResult.Actions, a => a.ActionName == "audit");
     }
 
     [Fact]
@@ -100,6 +117,7 @@ public class WorkflowEngineTests
     public void Event_MatchingATransition_MovesTheWorkflowAndEntersTheNewState()
     {
         var workflow = ParsedWorkflow("review");
+        workflow.Input = """{"orderId":7}""";
 
         var result = new WorkflowExecutionEngine().TriggerEvent(workflow, "review_completed");
 
@@ -107,6 +125,7 @@ public class WorkflowEngineTests
         Assert.Equal(("review", "shipped", "review_completed"),
             (workflow.StateHistory[0].FromState, workflow.StateHistory[0].ToState, workflow.StateHistory[0].TriggeredBy));
         Assert.Equal(["UpdateWorkflowState", "CreateJob notify_customer"], result.Actions.Select(Describe));
+        Assert.Equal("""{"orderId":7}""", JsonSerializer.Serialize(result.Actions[1].Parameters));
     }
 
     [Fact]

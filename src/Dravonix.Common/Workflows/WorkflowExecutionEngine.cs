@@ -50,7 +50,7 @@ public class WorkflowExecutionEngine
             
             return new WorkflowExecutionResult
             {
-                Success = true,
+                Success = context.Workflow.Status == WorkflowStatus.Completed,
                 Output = JsonSerializer.Serialize(context.Variables),
                 Actions = context.Actions,
                 EventsProcessed = context.Events.Count,
@@ -87,6 +87,7 @@ public class WorkflowExecutionEngine
         {
             Workflow = workflow,
             Definition = definition,
+            Variables = JsonSerializer.Deserialize<Dictionary<string, object>>(workflow.Input ?? "{}") ?? new(),
             Events = new List<WorkflowEvent>
             {
                 new WorkflowEvent
@@ -160,8 +161,11 @@ public class WorkflowExecutionEngine
         // Check timeout
         CheckStateTimeout(context);
         
-        // Evaluate triggers
-        EvaluateTriggers(context, null);
+        // Take transitions that need no event
+        EvaluateTransitions(context, null);
+        
+        // Evaluate triggers on the events processed
+        pendingEvents.ForEach(evt => EvaluateTriggers(context, evt));
     }
     
     private void ProcessEvent(WorkflowExecutionContext context, WorkflowEvent workflowEvent)
@@ -178,7 +182,7 @@ public class WorkflowExecutionEngine
         var currentState = context.Workflow.CurrentState;
         var availableTransitions = context.Definition.Transitions
             .Where(t => t.FromState == currentState)
-            .Where(t => triggeringEvent == null || t.Event == triggeringEvent.Name)
+            .Where(t => triggeringEvent == null ? string.IsNullOrEmpty(t.Event) : t.Event == triggeringEvent.Name)
             .ToList();
         
         foreach (var transition in availableTransitions)
@@ -294,7 +298,8 @@ public class WorkflowExecutionEngine
                 if (lastTransition?.TimestampUtc != null)
                 {
                     var elapsed = DateTime.UtcNow - lastTransition.TimestampUtc.Value;
-                    if (elapsed.TotalSeconds > state.TimeoutSeconds.Value)
+                    if (elapsed.TotalSeconds > state.TimeoutSeconds.Value &&
+                        !context.Events.Any(e => e.Name == "state_timeout" && e.Timestamp >= lastTransition.TimestampUtc.Value))
                     {
                         // Trigger timeout event
                         context.Events.Add(new WorkflowEvent
