@@ -85,21 +85,24 @@ public class ResponseShapingTests
     public void IncidentResponse_NamesTheMonitorOnlyWhenThereIsOne()
     {
         var withMonitor = new Incident { IncidentId = "inc-1", Title = "API down", MonitorId = StoredId };
-        var withoutMonitor = new Incident { IncidentId = "inc-2", Title = "Slow pages" };
+        var withoutMonitor = new Incident { IncidentId = "inc-2", Title = "Slow pages", PrimaryServiceId = StoredId };
 
         Assert.Equal("64b7f0c2a1b2c3d4e5f60718", new IncidentResponse(withMonitor).MonitorId);
         Assert.Equal("API down", new IncidentResponse(withMonitor).Title);
         Assert.Null(new IncidentResponse(withoutMonitor).MonitorId);
+        Assert.Null(withMonitor.PrimaryServiceId);
     }
 
     [Fact]
     public void StatusPageResponse_PublicUrlIsTheCustomDomainElseTheSubdomain()
     {
-        var custom = new StatusPage { Subdomain = "acme", CustomDomain = "https://status.acme.test" };
+        var custom = new StatusPage { Subdomain = "acme", CustomDomain = "status.acme.test" };
         var plain = new StatusPage { Subdomain = "acme" };
+        var emptyDomain = new StatusPage { Subdomain = "acme", CustomDomain = "" };
 
         Assert.Equal("https://status.acme.test", new StatusPageResponse(custom).PublicUrl);
         Assert.Equal("https://acme.statuspages.example", new StatusPageResponse(plain).PublicUrl);
+        Assert.Equal("https://acme.statuspages.example", new StatusPageResponse(emptyDomain).PublicUrl);
     }
 
     [Fact]

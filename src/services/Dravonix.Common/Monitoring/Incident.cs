@@ -73,11 +73,7 @@ public class Incident : BaseEntity
     /// <summary>
     /// ID of the monitor that detected the incident
     /// </summary>
-    public DbObjectId MonitorId
-    {
-        get => PrimaryServiceId ?? DbObjectId.Empty;
-        set => PrimaryServiceId = value;
-    }
+    public DbObjectId MonitorId { get; set; }
 
     /// <summary>
     /// Detection rule that triggered this incident

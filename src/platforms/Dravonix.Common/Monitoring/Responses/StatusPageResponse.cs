@@ -168,7 +168,7 @@ public class StatusPageResponse
         CustomDomain = statusPage.CustomDomain;
         Subdomain = statusPage.Subdomain;
         Slug = statusPage.Slug;
-        PublicUrl = statusPage.CustomDomain ?? "https://" + statusPage.Subdomain + ".statuspages.example";
+        PublicUrl = "https://" + (string.IsNullOrEmpty(statusPage.CustomDomain) ? statusPage.Subdomain + ".statuspages.example" : statusPage.CustomDomain);
         Visibility = statusPage.Visibility;
         IsPublic = statusPage.IsPublic;
         IsPublished = statusPage.IsPublished;
