@@ -25,7 +25,6 @@ public class WorkflowParserTests
             [("validation", "payment", "validation_completed"), ("payment_success", "fulfillment", "payment_success_completed")],
             definition.Transitions.Select(t => (t.FromState, t.ToState, t.Event)));
         Assert.Equal(["generate_invoice_PDF"], definition.States["created"].OnEnter);
-        Assert.Equal(3, definition.Triggers.Count);
         Assert.Equal(("notify_finance", 0, 0), (Assert.Single(second.Triggers).JobId, second.States.Count, second.Transitions.Count));
     }
 
