@@ -2,7 +2,6 @@ using Dravonix.Common.Monitoring.Enums;
 
 namespace Dravonix.Common.Monitoring;
 
-// Configuration Classes
 /// <summary>
 /// Notification rule configuration
 /// </summary>

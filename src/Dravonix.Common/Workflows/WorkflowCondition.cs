@@ -92,10 +92,10 @@ public class WorkflowConditionEvaluator
         var expectedValue = string.Join(" ", parts.Skip(2));
 
         // Simple property access
-        var jsonElement = JsonSerializer.Deserialize<Dictionary<string, object>>(
+        var eventFields = JsonSerializer.Deserialize<Dictionary<string, object>>(
             JsonSerializer.Serialize(eventData.Data));
 
-        if (jsonElement?.TryGetValue(key, out var value) == true)
+        if (eventFields?.TryGetValue(key, out var value) == true)
         {
             return CompareValues(value?.ToString(), expectedValue, operator_);
         }

@@ -10,7 +10,7 @@ public class WorkflowExecutionEngine
     
     public WorkflowExecutionEngine()
     {
-      _conditionEvaluator   = new WorkflowConditionEvaluator();  
+        _conditionEvaluator = new WorkflowConditionEvaluator();
     }
     
     public async Task<WorkflowExecutionResult> ExecuteWorkflowAsync(
@@ -266,14 +266,14 @@ public class WorkflowExecutionEngine
                 Type = WorkflowActionType.CreateJob,
                 ActionName = job.JobType,
                 Parameters = job.Parameters,
-                Priority = (JobPriority)job.Priority
+                Priority = job.Priority
             });
         }
     }
     
     private void ExecuteActions(WorkflowExecutionContext context, List<string> actions)
     {
-        foreach (var action  in actions)
+        foreach (var action in actions)
         {
             context.Actions.Add(new WorkflowAction
             {

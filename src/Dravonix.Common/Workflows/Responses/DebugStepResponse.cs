@@ -10,14 +10,7 @@ public class DebugStepResponse
 {
     public required DbObjectId WorkflowId { get; set; }
     public required string CurrentState { get; set; }
-
-    public required WorkflowExecutionContext
-        ExecutionContext
-    {
-        get;
-        set;
-    }
-
+    public required WorkflowExecutionContext ExecutionContext { get; set; }
     public required List<string> AvailableActions { get; set; }
     public List<DebugBreakpoint>? ActiveBreakpoints { get; set; }
     public List<string>? CallStack { get; set; }
